@@ -13,9 +13,11 @@ namespace OpenNETCF.Windows.Forms
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			ImageAttributes attributes = new ImageAttributes();
-			attributes.SetColorKey(TransparentColor, TransparentColor);
-			e.Graphics.DrawImage(Image, new Rectangle(0, 0, Image.Width, Image.Height), 0, 0, Image.Width, Image.Height, GraphicsUnit.Pixel, attributes);
+			using (ImageAttributes attributes = new ImageAttributes())
+			{
+				attributes.SetColorKey(TransparentColor, TransparentColor);
+				e.Graphics.DrawImage(Image, new Rectangle(0, 0, Image.Width, Image.Height), 0, 0, Image.Width, Image.Height, GraphicsUnit.Pixel, attributes);
+			}
 		}
 	}
 }
