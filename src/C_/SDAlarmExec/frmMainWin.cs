@@ -30,8 +30,8 @@ namespace SDAlarmExec
 
 		private void frmMainWin_Load(object sender, System.EventArgs e)
 		{
-			frmItsAboutTime frmMainWin1 = new frmItsAboutTime();
-			frmMainWin1.ShowDialog();
+			frmItsAboutTime frmItsAboutTime1 = new frmItsAboutTime();
+			frmItsAboutTime1.ShowDialog();
 		}
 	}
 }
